@@ -1,0 +1,4 @@
+namespace FenvoRix.OnSite.Domain.Jobs {
+    public class JobWorkflowStatus : WorkflowStatus {
+    }
+}
