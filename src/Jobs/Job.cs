@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using FenvoRix.OnSite.Domain.Clients;
-using FenvoRix.OnSite.Domain.DataTransferObjects;
 using FenvoRix.OnSite.Domain.Extensions;
 using FenvoRix.OnSite.Domain.Jobs.DefectActivities;
 using FenvoRix.OnSite.Domain.Jobs.JobVariations;

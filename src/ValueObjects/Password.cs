@@ -3,6 +3,9 @@ using System.Linq;
 
 namespace FenvoRix.OnSite.Domain.ValueObjects
 {
+    /// <summary>
+    /// Represents an instance of a password.
+    /// </summary>
     public class Password
     {
         /// <summary>
@@ -22,8 +25,16 @@ namespace FenvoRix.OnSite.Domain.ValueObjects
             Hash = hash;
         }
 
+        /// <summary>
+        /// Gets or sets the hash.
+        /// </summary>
+        /// <value>The hash.</value>
         public byte[] Hash { get; private set; }
 
+        /// <summary>
+        /// Gets or sets the salt.
+        /// </summary>
+        /// <value>The salt.</value>
         public string Salt { get; private set; }
 
         public override bool Equals(object obj)
