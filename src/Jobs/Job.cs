@@ -81,9 +81,7 @@ namespace FenvoRix.OnSite.Domain.Jobs
         {
             var _UserIds = forUserIds.Select(x => new Guid?(x)).ToList();
 
-            // Enumerates forUserIds again after the ToList above, so a one-shot sequence can look
-            // empty at this check.
-            if (!forUserIds.Any())
+            if (_UserIds.Count == 0)
             {
                 return (j => false);
             }

@@ -4,7 +4,7 @@ using FenvoRix.OnSite.Domain.Interfaces;
 
 namespace FenvoRix.OnSite.Domain.Services
 {
-    public class PasswordAuthenticator : IPasswordAuthenticator
+    public class PasswordAuthenticator : IPasswordAuthenticator, OnSiteMobileApi.Application.Interfaces.IPasswordAuthenticator
     {
         private IPasswordFactory m_PasswordFactory;
 

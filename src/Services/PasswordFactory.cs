@@ -5,7 +5,7 @@ using System.Text;
 
 namespace FenvoRix.OnSite.Domain.Services
 {
-    public class PasswordFactory : IPasswordFactory
+    public class PasswordFactory : IPasswordFactory, OnSiteMobileApi.Application.Infrastructure.IPasswordFactory
     {
         public Password Create(string plainTextPassword, string salt = null)
         {
