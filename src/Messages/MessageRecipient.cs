@@ -10,8 +10,8 @@ namespace FenvoRix.OnSite.Domain.Messages
 
         public MessageRecipient(Message message, User user) : this()
         {
-            m_Message = message;
-            m_User = user;
+            Message = message;
+            User = user;
         }
 
         public MessageRecipient() { }

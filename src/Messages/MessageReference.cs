@@ -8,7 +8,7 @@ namespace FenvoRix.OnSite.Domain.Messages
 
         protected MessageReference(Message message) : this()
         {
-            this.m_Message = message;
+            this.Message = message;
         }
 
         protected MessageReference() { }

@@ -36,7 +36,7 @@ namespace FenvoRix.OnSite.Domain.ValueObjects
             return typeMatches && valueMatches;
         }
 
-        public override int GetHashCode() => base.GetHashCode();
+        public override int GetHashCode() => Id.GetHashCode();
 
         public int CompareTo(object other) => Id.CompareTo(((Enumeration) other).Id);
     }

@@ -64,6 +64,6 @@ namespace FenvoRix.OnSite.Domain.ValueObjects
             return true;
         }
 
-        public override int GetHashCode() => base.GetHashCode();
+        public override int GetHashCode() => Salt?.GetHashCode() ?? 0;
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using FenvoRix.OnSite.Domain.ValueObjects;
 using Xunit;
 
@@ -25,6 +26,7 @@ namespace FenvoRix.OnSite.Domain.Tests
         {
             Assert.Equal(new[] { JobStage.Slab, JobStage.Frame }, Enumeration.GetAll<JobStage>());
             Assert.True(JobStage.Frame.Equals(new JobStage(2, "Framing")));
+            Assert.Contains(new JobStage(2, "Framing"), new HashSet<JobStage> { JobStage.Frame });
             Assert.True(JobStage.Slab.CompareTo(JobStage.Frame) < 0);
             Assert.Equal("Frame", JobStage.Frame.ToString());
         }

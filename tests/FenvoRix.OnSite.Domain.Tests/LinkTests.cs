@@ -34,6 +34,12 @@ namespace FenvoRix.OnSite.Domain.Tests
             Assert.Equal((message.MessageID, job.JobID), (jobMessage.MessageID, jobMessage.JobID));
             Assert.Equal((message.MessageID, client.ClientID), (clientMessage.MessageID, clientMessage.ClientID));
             Assert.Equal((message.MessageID, user.UserID), (recipient.MessageID, recipient.UserID));
+
+            var constructedReference = new ClientMessageReference(message, client);
+            var constructedRecipient = new MessageRecipient(message, user);
+
+            Assert.Equal(message.MessageID, constructedReference.MessageID);
+            Assert.Equal((message.MessageID, user.UserID), (constructedRecipient.MessageID, constructedRecipient.UserID));
         }
 
         [Fact]
