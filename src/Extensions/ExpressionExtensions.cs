@@ -22,18 +22,18 @@ namespace FenvoRix.OnSite.Domain.Extensions
 
 			// A single fresh parameter shared by both bodies, since the combined lambda can
 			// declare only one parameter and each input has its own.
-			var oldParameterExpression = Expression.Parameter(typeof(TType));
+			var newParameterExpression = Expression.Parameter(typeof(TType));
 
 			// Rewrites every use of each lambda's own parameter to the shared one; without it the
 			// bodies would refer to parameters not in scope.
-			var visitor1 = new SwapVisitor(expression1.Parameters[0], oldParameterExpression);
+			var visitor1 = new SwapVisitor(expression1.Parameters[0], newParameterExpression);
 			Expression visitedBody1 = visitor1.Visit(expression1.Body);
 
-			var visitor2 = new SwapVisitor(expression2.Parameters[0], oldParameterExpression);
+			var visitor2 = new SwapVisitor(expression2.Parameters[0], newParameterExpression);
 			Expression visitedBody2 = visitor2.Visit(expression2.Body);
 
 			// OrElse short-circuits, so the second body is not evaluated when the first is true.
-			return Expression.Lambda<Func<TType, bool>>(Expression.OrElse(visitedBody1, visitedBody2), oldParameterExpression);
+			return Expression.Lambda<Func<TType, bool>>(Expression.OrElse(visitedBody1, visitedBody2), newParameterExpression);
 		}
 
 		/// <summary>
