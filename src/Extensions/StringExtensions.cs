@@ -81,7 +81,7 @@ namespace FenvoRix.OnSite.Domain.Extensions
 			// null; a custom converter can still return null, which string.Join writes as empty.
 			return items == null
 				? string.Empty
-				: items.Where(x => x != null).Select(converter == null ? (System.Func<T, string>) (x => x.ToString()) : converter).ToSeperatorDelimited(seperator);
+				: items.Where(x => x != null).Select(converter == null ? x => x.ToString() : converter).ToSeperatorDelimited(seperator);
 		}
 	}
 }

@@ -36,8 +36,7 @@ namespace FenvoRix.OnSite.Domain.Inspections {
         public User CompletedByUser { get; set; }
         private Guid? m_CompletedByUserID;
         public Guid? CompletedByUserID {
-            // Cast to Guid? so both branches of the conditional share one type.
-            get { return CompletedByUser != null ? (Guid?)CompletedByUser.UserID : m_CompletedByUserID; }
+            get { return CompletedByUser != null ? CompletedByUser.UserID : m_CompletedByUserID; }
             set { m_CompletedByUserID = value; }
         }
         /// <summary>

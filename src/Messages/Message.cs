@@ -31,7 +31,7 @@ namespace FenvoRix.OnSite.Domain.Messages
 
         public Guid? ClientPortalAcknowledgedByID
         {
-            get => ClientPortalAcknowledgedBy != null ? (Guid?)ClientPortalAcknowledgedBy.UserID : m_ClientPortalAcknowledgedByID;
+            get => ClientPortalAcknowledgedBy != null ? ClientPortalAcknowledgedBy.UserID : m_ClientPortalAcknowledgedByID;
             set => m_ClientPortalAcknowledgedByID = value;
         }
 
