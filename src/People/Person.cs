@@ -28,10 +28,8 @@ namespace FenvoRix.OnSite.Domain.People
 
         public IList<PersonPersonRelationship> GetPersonRelationships()
         {
-            var toRelationshipDescriptions = PersonToRelationships;
-
-            var reverseRelationshipDescriptions = PersonFromRelationships.Select(x => x.GetReverseRelationship());
-            return toRelationshipDescriptions.Concat(reverseRelationshipDescriptions).ToList();
+            var reverseRelationships = PersonFromRelationships.Select(x => x.GetReverseRelationship());
+            return PersonToRelationships.Concat(reverseRelationships).ToList();
         }
 
         public string GetPersonFullName() =>
@@ -40,12 +38,12 @@ namespace FenvoRix.OnSite.Domain.People
 
         public List<string> GetRelationshipDetails()
         {
-            var persons = new List<string>();
-            persons.AddRange(ClientRelationships.Select(x => x.GetDisplayString()));
-            persons.AddRange(JobRelationships.Select(x => x.GetDisplayString()));
-            persons.AddRange(GetPersonRelationships().Select(x => x.GetDisplayString()));
-            persons.AddRange(ServiceProviderRelationships.Select(x => x.GetDisplayString()));
-            return persons;
+            var relationshipDetails = new List<string>();
+            relationshipDetails.AddRange(ClientRelationships.Select(x => x.GetDisplayString()));
+            relationshipDetails.AddRange(JobRelationships.Select(x => x.GetDisplayString()));
+            relationshipDetails.AddRange(GetPersonRelationships().Select(x => x.GetDisplayString()));
+            relationshipDetails.AddRange(ServiceProviderRelationships.Select(x => x.GetDisplayString()));
+            return relationshipDetails;
         }
     }
 }

@@ -10,9 +10,9 @@ namespace FenvoRix.OnSite.Domain.People
 
         public PersonServiceProviderRelationship() { }
 
-        public PersonServiceProviderRelationship(Person Person, ServiceProvider serviceProvider)
+        public PersonServiceProviderRelationship(Person person, ServiceProvider serviceProvider)
         {
-            this.Person = Person;
+            this.Person = person;
             this.ServiceProvider = serviceProvider;
         }
         public Guid ServiceProviderID
