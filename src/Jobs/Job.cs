@@ -59,36 +59,36 @@ namespace FenvoRix.OnSite.Domain.Jobs
         {
             // Converted to Guid? so Contains can compare against the nullable UserID values on the
             // activities.
-            var _UserIds = forUserIds.Select(x => new Guid?(x)).ToList();
+            var userIds = forUserIds.Select(x => new Guid?(x)).ToList();
 
             // With no users the filter matches nothing; it does not fall through to an empty
             // Contains.
-            if (_UserIds.Count == 0)
+            if (userIds.Count == 0)
             {
                 return (j => false);
             }
 
             // The non-short-circuit & and | operators appear inside the expression tree; for bool
             // operands the result matches && and ||.
-            return (j => j.JobActivities.Any(ja => ja.CompletionDate == null & _UserIds.Contains(ja.UserID))
-                | j.DefectActivities.Any(da => da.CompletionDate == null & _UserIds.Contains(da.UserID))
-                | j.JobVariations.Any(jv => (jv.VariationAppovalState.Boolean1 ?? false) & jv.JobVariationActivities.Any(jva => jva.CompletionDate == null & _UserIds.Contains(jva.UserID))));
+            return (j => j.JobActivities.Any(ja => ja.CompletionDate == null & userIds.Contains(ja.UserID))
+                | j.DefectActivities.Any(da => da.CompletionDate == null & userIds.Contains(da.UserID))
+                | j.JobVariations.Any(jv => (jv.VariationAppovalState.Boolean1 ?? false) & jv.JobVariationActivities.Any(jva => jva.CompletionDate == null & userIds.Contains(jva.UserID))));
         }
         /// <summary>
         /// Same as the active filter, but completed activities also count.
         /// </summary>
         public static Expression<Func<Job, bool>> GetJobsForUserFilterExpression(IEnumerable<Guid> forUserIds)
         {
-            var _UserIds = forUserIds.Select(x => new Guid?(x)).ToList();
+            var userIds = forUserIds.Select(x => new Guid?(x)).ToList();
 
-            if (_UserIds.Count == 0)
+            if (userIds.Count == 0)
             {
                 return (j => false);
             }
 
-            return (j => j.JobActivities.Any(ja => _UserIds.Contains(ja.UserID))
-                | j.DefectActivities.Any(da => _UserIds.Contains(da.UserID))
-                | j.JobVariations.Any(jv => (jv.VariationAppovalState.Boolean1 ?? false) & jv.JobVariationActivities.Any(jva => _UserIds.Contains(jva.UserID))));
+            return (j => j.JobActivities.Any(ja => userIds.Contains(ja.UserID))
+                | j.DefectActivities.Any(da => userIds.Contains(da.UserID))
+                | j.JobVariations.Any(jv => (jv.VariationAppovalState.Boolean1 ?? false) & jv.JobVariationActivities.Any(jva => userIds.Contains(jva.UserID))));
         }
         public Guid ClientID
         {
